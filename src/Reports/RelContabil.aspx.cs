@@ -1,0 +1,79 @@
+using System;
+
+namespace PROJETO.Reports
+{
+    public partial class RelContabil : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
+    {      
+        public string ParamIgreja = "";        public double ParamAno = 0;
+        public double ParamMes = 0;
+
+        #region Properties
+
+        protected System.Web.Profile.DefaultProfile Profile
+        {
+            get
+            {
+                return (System.Web.Profile.DefaultProfile)this.Context.Profile;
+            }
+        }
+
+        protected ASP.global_asax ApplicationInstance
+        {
+            get
+            {
+                return (ASP.global_asax)this.Context.ApplicationInstance;
+            }
+        }
+
+        #endregion
+
+        protected override void OnLoad(EventArgs e)
+        {
+            try
+            {
+                Utility.CheckAuthentication(this, true);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        protected override void OnInit(EventArgs e)
+        {
+            try
+            {
+                this.ParamIgreja = System.Web.HttpContext.Current.Request.QueryString["ParamIgreja"].ToString();
+
+            }
+            catch
+            {
+            }
+
+            try
+            {
+                this.ParamAno = Convert.ToDouble(System.Web.HttpContext.Current.Request.QueryString["ParamAno"]);
+
+            }
+            catch
+            {
+            }
+
+            try
+            {
+                this.ParamMes = Convert.ToDouble(System.Web.HttpContext.Current.Request.QueryString["ParamMes"]);
+
+            }
+            catch
+            {
+            }
+           
+
+            ReportConfiguration reportConfiguration = new ReportConfiguration("RelContabil.trdx", "~/Relatorios/");
+            reportConfiguration.RegisterDataSource("RelContabil.trdx", "GV_DS_teste", "bririvik_cafinpi");
+            this.TelerikReportViewer1.ReportSource.Parameters.Add("GV_REPORT_CONFIGURATION", reportConfiguration);
+            this.TelerikReportViewer1.ReportSource.Parameters.Add("GV_PARAM_ParamIgreja", this.ParamIgreja);
+            this.TelerikReportViewer1.ReportSource.Parameters.Add("GV_PARAM_ParamAno", this.ParamAno);
+            this.TelerikReportViewer1.ReportSource.Parameters.Add("GV_PARAM_ParamMes", this.ParamMes);
+        }
+    }
+}

@@ -1,0 +1,60 @@
+using System;
+
+namespace PROJETO.Reports
+{
+    public partial class RelControleDizimista : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
+    {      
+        public double ParamIDMembro = 0;
+
+        #region Properties
+
+        protected System.Web.Profile.DefaultProfile Profile
+        {
+            get
+            {
+                return (System.Web.Profile.DefaultProfile)this.Context.Profile;
+            }
+        }
+
+        protected ASP.global_asax ApplicationInstance
+        {
+            get
+            {
+                return (ASP.global_asax)this.Context.ApplicationInstance;
+            }
+        }
+
+        #endregion
+
+        protected override void OnLoad(EventArgs e)
+        {
+            try
+            {
+                Utility.CheckAuthentication(this, true);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        protected override void OnInit(EventArgs e)
+        {
+            try
+            {
+                this.ParamIDMembro = Convert.ToDouble(System.Web.HttpContext.Current.Request.QueryString["ParamIDMembro"]);
+
+            }
+            catch
+            {
+            }
+           
+
+            ReportConfiguration reportConfiguration = new ReportConfiguration("RelControleDizimista.trdx", "~/Relatorios/");
+            reportConfiguration.RegisterDataSource("RelControleDizimista.trdx", "GV_DS_DadosDizimista", "bririvik_cafinpi");
+            reportConfiguration.RegisterDataSource("RelControleDizimista.trdx", "GV_DS_DadosIgreja", "bririvik_cafinpi");
+            this.TelerikReportViewer1.ReportSource.Parameters.Add("GV_REPORT_CONFIGURATION", reportConfiguration);
+
+            this.TelerikReportViewer1.ReportSource.Parameters.Add("GV_PARAM_ParamIDMembro", this.ParamIDMembro);
+        }
+    }
+}
