@@ -1,0 +1,7 @@
+namespace PROJETO.Reports
+{
+    public partial class CartaoDizimoFrente
+    {
+        protected global::Telerik.ReportViewer.Html5.WebForms.ReportViewer TelerikReportViewer1;
+    }
+}

@@ -1,0 +1,5 @@
+<%@ Page Language="C#" CodeBehind="RelControleDizimistaOfertantes.aspx.cs" Inherits="PROJETO.Reports.RelControleDizimistaOfertantes" %>
+<%@ Register TagPrefix="telerik" Namespace="Telerik.ReportViewer.Html5.WebForms" Assembly="Telerik.ReportViewer.Html5.WebForms" %>
+<form runat="server">
+    <telerik:ReportViewer ID="TelerikReportViewer1" runat="server" />
+</form>
