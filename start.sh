@@ -1,8 +1,13 @@
 #!/usr/bin/env bash
-# Builds PROJETO, then serves src/ with fastcgi-mono-server4 behind nginx on http://127.0.0.1:8080/.
+# Builds PROJETO, starts MariaDB (creating the database bririvik_cafinpi where it is missing), then serves src/ with fastcgi-mono-server4 behind nginx on http://127.0.0.1:8080/.
 set -e
 cd "$(dirname "$0")"
 dotnet build src/PROJETO.csproj -nologo -v q
+mysqladmin ping >/dev/null 2>&1 || service mariadb start >/dev/null
+if ! mysql -e "USE bririvik_cafinpi" 2>/dev/null; then
+    mysql -e "CREATE DATABASE bririvik_cafinpi; CREATE USER IF NOT EXISTS projeto@localhost IDENTIFIED BY 'projeto'; GRANT ALL ON bririvik_cafinpi.* TO projeto@localhost"
+    mysql bririvik_cafinpi < src/App_Data/bririvik_cafinpi.sql
+fi
 # A site started before is stopped first.
 pkill -f fastcgi-mono-server4 || true
 [ -f /tmp/projeto-nginx.pid ] && nginx -p "$PWD" -c nginx.conf -s stop 2>/dev/null || true

@@ -3,6 +3,7 @@
 # Ends with "N passed, N failed", and exits non-zero on a failure.
 cd "$(dirname "$0")/.."
 ./start.sh >/dev/null || exit 1
+mysql bririvik_cafinpi < tests/data.sql || exit 1
 site=http://localhost:8080
 jar=$(mktemp)
 passed=0
@@ -48,6 +49,17 @@ done
 answer=$(signin cafinpi %2fReports%2fRelCaixaDiario.aspx)
 has "right password: back to the page asked for" "$answer" "302 Found" "Location: /Reports/RelCaixaDiario.aspx"
 has "signed in: the page shows its report" "$(curl -si -b "$jar" "$site/Reports/RelCaixaDiario.aspx")" "200 OK" "TelerikReportViewer1"
+
+# Lists
+has "RelCategoria" "$(report Reports/RelCategoria.aspx)" \
+    "<tr><td>Aluguel</td><td>Despesas Fixas</td><td>S</td></tr>" "<tr><td>D&#237;zimos</td><td>Receitas</td><td>E</td></tr>"
+has "RelCorrentistas" "$(report Reports/RelCorrentistas.aspx)" "<tr><td>Companhia de Energia</td><td>76.535.764/0001-43</td></tr>"
+has "RelTranferencias" "$(report Reports/RelTranferencias.aspx)" "<tr><td>25/03/2026</td><td>Caixa</td><td>Banco</td><td>200,00</td></tr>"
+has "RelCentroCusto" "$(report api/Reports/RelCentroCusto.aspx)" "<tr><td>Miss&#245;es</td></tr>" "<tr><td>Sede</td></tr>"
+has "RelContas" "$(report api/Reports/RelContas.aspx)" "<tr><td>Banco</td><td>1000,00</td></tr>" "<tr><td>Caixa</td><td>100,00</td></tr>"
+has "RelGrupoCategoria" "$(report api/Reports/RelGrupoCategoria.aspx)" "<tr><td>Eventos</td><td>0</td></tr>" "<tr><td>Receitas</td><td>2</td></tr>"
+has "RelEntradaMembros" "$(report Reports/RelEntradaMembros.aspx)" \
+    "<tr><td>Bruno Lima</td><td>05/02/2026</td><td>C&#233;lula Silo&#233;</td></tr>" "<tr><td>Igreja Central</td><td>12.345.678/0001-90</td><td>Curitiba</td></tr>"
 
 rm -f "$jar"
 echo "$passed passed, $failed failed"
