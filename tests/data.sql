@@ -21,6 +21,7 @@ INSERT INTO categoria VALUES (1, 'Dízimos', 1, 'E'), (2, 'Ofertas', 1, 'E'), (3
 INSERT INTO centro_custo VALUES (1, 'Sede'), (2, 'Missões');
 INSERT INTO correntista VALUES (1, 'Companhia de Energia', '76.535.764/0001-43'), (2, 'Imobiliária Lar', '11.222.333/0001-44');
 INSERT INTO lancamento VALUES
+    (11, '2025-12-07', '2025-12-07', 'E', 200.00, 'Dízimo de dezembro', TRUE, 1, 1, 1, 1, NULL),
     (1, '2026-02-08', '2026-02-08', 'E', 300.00, 'Dízimo de fevereiro', TRUE, 1, 1, 1, 1, NULL),
     (2, '2026-02-15', '2026-02-15', 'S', 80.00, 'Energia de fevereiro', TRUE, 1, 3, 1, NULL, 1),
     (3, '2026-03-01', '2026-03-01', 'E', 250.00, 'Dízimo de março', TRUE, 1, 1, 1, 1, NULL),
@@ -28,5 +29,7 @@ INSERT INTO lancamento VALUES
     (5, '2026-03-08', '2026-03-08', 'E', 45.50, 'Oferta do culto', TRUE, 1, 2, 2, NULL, NULL),
     (6, '2026-03-20', '2026-03-20', 'S', 900.00, 'Aluguel de março', TRUE, 2, 4, 1, NULL, 2),
     (7, '2026-03-25', '2026-04-10', 'S', 85.00, 'Energia de março', FALSE, 1, 3, 1, NULL, 1),
-    (8, '2026-03-28', '2026-04-15', 'E', 500.00, 'Oferta missionária', FALSE, 2, 2, 2, NULL, NULL);
+    (8, '2026-03-28', '2026-04-15', 'E', 500.00, 'Oferta missionária', FALSE, 2, 2, 2, NULL, NULL),
+    (9, '2026-04-05', '2026-04-20', 'E', 130.00, 'Dízimo de abril', FALSE, 2, 1, 1, 2, NULL),
+    (10, '2026-03-30', '2026-04-30', 'S', 900.00, 'Aluguel de abril', FALSE, 2, 4, 1, NULL, 2);
 INSERT INTO transferencia VALUES (1, '2026-03-25', 1, 2, 200.00);

@@ -61,6 +61,34 @@ has "RelGrupoCategoria" "$(report api/Reports/RelGrupoCategoria.aspx)" "<tr><td>
 has "RelEntradaMembros" "$(report Reports/RelEntradaMembros.aspx)" \
     "<tr><td>Bruno Lima</td><td>05/02/2026</td><td>C&#233;lula Silo&#233;</td></tr>" "<tr><td>Igreja Central</td><td>12.345.678/0001-90</td><td>Curitiba</td></tr>"
 
+# Members, receipts, cash and accounts
+page=$(report Reports/CartaoDizimista.aspx)
+has "CartaoDizimista" "$page" "<tr><td>2</td><td>Bruno Lima</td><td>Rua B, 20</td></tr>"
+lacks "CartaoDizimista: tithers only" "$page" "Carla Dias"
+page=$(report Reports/CartaoDizimoFrente.aspx)
+has "CartaoDizimoFrente" "$page" "<tr><td>1</td><td>Ana Souza</td><td>C&#233;lula Betel</td></tr>"
+lacks "CartaoDizimoFrente: tithers only" "$page" "Carla Dias"
+has "CartaoDizimoVerso" "$(report Reports/CartaoDizimoVerso.aspx)" "<tr><td>Igreja Central</td><td>Regional Sul</td><td>Curitiba</td></tr>"
+has "capaEnvelope" "$(report api/Reports/capaEnvelope.aspx)" "<tr><td>Carla Dias</td><td>Rua C, 30</td><td>C&#233;lula Betel</td></tr>"
+page=$(report "Reports/ReciboEntrada.aspx?ParamIDLancamento=4")
+has "ReciboEntrada" "$page" "<tr><td>4</td><td>08/03/2026</td><td>120,00</td><td>D&#237;zimo de mar&#231;o</td><td>D&#237;zimos</td><td>Bruno Lima</td></tr>"
+lacks "ReciboEntrada: the entry asked for alone" "$page" "<tr><td>3</td>"
+page=$(report "Reports/ReciboEntrada.aspx?ParamIDLancamento=quatro")
+has "ReciboEntrada: a parameter that does not convert is 0" "$page" "ParamIDLancamento: 0" "<caption>GV_DS_DadosLancamento</caption>"
+lacks "ReciboEntrada: no entry 0" "$page" "<tr><td>"
+has "ReciboSaida" "$(report "Reports/ReciboSaida.aspx?ParamIdLancamento=6")" \
+    "<tr><td>6</td><td>20/03/2026</td><td>900,00</td><td>Aluguel de mar&#231;o</td><td>Imobili&#225;ria Lar</td><td>11.222.333/0001-44</td></tr>"
+lacks "ReciboSaida: not an entrada" "$(report "Reports/ReciboSaida.aspx?ParamIdLancamento=3")" "<tr><td>"
+has "RelCaixaDiario" "$(report Reports/RelCaixaDiario.aspx)" "<tr><td>08/03/2026</td><td>165,50</td><td>0,00</td></tr>" "<tr><td>2026</td><td>3</td><td>-484,50</td></tr>"
+has "RelMovConta" "$(report Reports/RelMovConta.aspx)" "<tr><td>Banco</td><td>420,00</td></tr>" "<tr><td>Caixa</td><td>615,50</td></tr>"
+has "RelSinteticosGrupo" "$(report Reports/RelSinteticosGrupo.aspx)" "<tr><td>Receitas</td><td>915,50</td><td>0,00</td></tr>"
+has "RelContasaReceber" "$(report Reports/RelContasaReceber.aspx)" \
+    "<tr><td>15/04/2026</td><td>Oferta mission&#225;ria</td><td>Banco</td><td>500,00</td></tr>" "<tr><td>2</td><td>630,00</td></tr>"
+has "RelContasaPagar" "$(report api/Reports/RelContasaPagar.aspx)" \
+    "<tr><td>10/04/2026</td><td>Companhia de Energia</td><td>Energia de mar&#231;o</td><td>85,00</td></tr>" "<tr><td>Sede</td><td>985,00</td></tr>"
+has "MovAnualCentroCusto" "$(report api/Reports/MovAnualCentroCusto.aspx)" \
+    "<tr><td>Sede</td><td>2025</td><td>200,00</td><td>0,00</td></tr>" "<tr><td>Sede</td><td>2026</td><td>670,00</td><td>980,00</td></tr>"
+
 rm -f "$jar"
 echo "$passed passed, $failed failed"
 [ "$failed" -eq 0 ]
