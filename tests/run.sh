@@ -89,6 +89,34 @@ has "RelContasaPagar" "$(report api/Reports/RelContasaPagar.aspx)" \
 has "MovAnualCentroCusto" "$(report api/Reports/MovAnualCentroCusto.aspx)" \
     "<tr><td>Sede</td><td>2025</td><td>200,00</td><td>0,00</td></tr>" "<tr><td>Sede</td><td>2026</td><td>670,00</td><td>980,00</td></tr>"
 
+# By month (March 2026), members and tithes
+month="ParamAno=2026&ParamMes=3"
+page=$(report "Reports/RelFechamentoCaixa.aspx?$month")
+has "RelFechamentoCaixa" "$page" "<tr><td>D&#237;zimos</td><td>E</td><td>370,00</td></tr>" \
+    "<tr><td>420,00</td></tr>" "<tr><td>Caixa</td><td>615,50</td></tr>"
+lacks "RelFechamentoCaixa: the month before is out" "$page" "Energia de fevereiro"
+has "SubRelatorioFechamentoCaixa" "$(report "api/Reports/SubRelatorioFechamentoCaixa.aspx?$month")" \
+    "<tr><td>Despesas Fixas</td><td>0,00</td><td>900,00</td></tr>" "<tr><td>2</td><td>370,00</td></tr>"
+page=$(report "Reports/RelLancamentos.aspx?$month")
+has "RelLancamentos" "$page" "<tr><td>25/03/2026</td><td>Energia de mar&#231;o</td><td>Energia</td><td>Sede</td><td>S</td><td>85,00</td><td>N&#227;o</td></tr>" \
+    "<caption>GV_DS_DadosCategoria</caption>" "<tr><td>Aluguel</td><td>S</td><td>1800,00</td></tr>"
+lacks "RelLancamentos: the month before is out" "$page" "fevereiro"
+has "RelMovMensalCentroCusto" "$(report "Reports/RelMovMensalCentroCusto.aspx?$month")" \
+    "<tr><td>Sede</td><td>370,00</td><td>900,00</td></tr>" "<tr><td>715,50</td><td>980,00</td></tr>"
+has "RelMovContaMensal" "$(report "api/Reports/RelMovContaMensal.aspx?$month")" \
+    "<tr><td>Caixa</td><td>520,00</td></tr>" "<tr><td>Caixa</td><td>295,50</td><td>0,00</td></tr>"
+has "RelContabil" "$(report "Reports/RelContabil.aspx?ParamIgreja=Igreja%20Central&$month")" \
+    "<tr><td>Igreja Central</td><td>Receitas</td><td>D&#237;zimos</td><td>E</td><td>370,00</td></tr>"
+lacks "RelContabil: another church's books are empty" "$(report "Reports/RelContabil.aspx?ParamIgreja=Outra&$month")" "<tr><td>"
+page=$(report "Reports/RelControleDizimista.aspx?ParamIDMembro=1")
+has "RelControleDizimista" "$page" "<tr><td>Ana Souza</td><td>07/12/2025</td><td>200,00</td></tr>" "<tr><td>Ana Souza</td><td>01/03/2026</td><td>250,00</td></tr>"
+lacks "RelControleDizimista: that member's tithes alone" "$page" "Bruno Lima"
+has "RelControleDizimistaOfertantes" "$(report api/Reports/RelControleDizimistaOfertantes.aspx)" \
+    "<tr><td>Carla Dias</td><td>C&#233;lula Betel</td><td>N&#227;o</td><td>0,00</td></tr>" "<tr><td>C&#233;lula Betel</td><td>2</td><td>750,00</td></tr>"
+has "EntradaMembroSemanal" "$(report "api/Reports/EntradaMembroSemanal.aspx?Paramigreja=Igreja%20Central&ParamCNPJ=12.345.678/0001-90&ParamJurisdicao=Regional%20Sul")" \
+    "<tr><td>08/03/2026</td><td>Bruno Lima</td><td>120,00</td></tr>" "<tr><td>Igreja Central</td><td>12.345.678/0001-90</td><td>Regional Sul</td><td>Curitiba</td></tr>"
+has "RelEscEstadual" "$(report api/Reports/RelEscEstadual.aspx)" "<tr><td>2026</td><td>3</td><td>415,50</td><td>900,00</td></tr>" "<tr><td>915,50</td><td>980,00</td><td>-64,50</td></tr>"
+
 rm -f "$jar"
 echo "$passed passed, $failed failed"
 [ "$failed" -eq 0 ]
