@@ -15,7 +15,10 @@ while pgrep -f "fastcgi-mono-server4|nginx -p $PWD" >/dev/null; do sleep 0.2; do
 rm -f /tmp/projeto-fcgi.sock
 fastcgi-mono-server4 /applications=/:"$PWD/src" /socket=unix:/tmp/projeto-fcgi.sock >/tmp/projeto-fcgi.log 2>&1 &
 # nginx's workers run as another user: let them reach the socket.
-while [ ! -S /tmp/projeto-fcgi.sock ]; do sleep 0.2; done
+for i in $(seq 100); do
+    [ -S /tmp/projeto-fcgi.sock ] && break
+    sleep 0.2
+done
 chmod 666 /tmp/projeto-fcgi.sock
 nginx -p "$PWD" -c nginx.conf
 for i in $(seq 60); do
