@@ -14,7 +14,7 @@
 </script>
 <!DOCTYPE html>
 <html>
-<head><title>Entrar</title></head>
+<head><meta charset="utf-8" /><title>Entrar</title></head>
 <body>
     <form runat="server">
         <p>Usuário: <asp:TextBox ID="Usuario" runat="server" /></p>
